@@ -53,9 +53,8 @@ public class Animate : MonoBehaviour
             yield return null;
         }
          
-	    float y = targetAlpha;
 		Color  tmp = renderer.material.color;
-		tmp.a = y;
+		tmp.a = targetAlpha;
 		renderer.material.color = tmp;         
     }
 }

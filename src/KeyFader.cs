@@ -28,9 +28,8 @@ public class KeyFader : MonoBehaviour
             yield return null;
         }
          
-	    float y = targetAlpha;
 		Color  tmp = renderer.material.color;
-		tmp.a = y;
+		tmp.a = targetAlpha;
 		renderer.material.color = tmp;         
     }
 }
