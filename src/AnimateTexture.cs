@@ -32,7 +32,7 @@ public class AnimateTexture : MonoBehaviour
 		// colCount and rowCount must be nonzero; with 4 each a cell spans 0.25 of the texture in u
 		// and v.
 		float sizeY = 1.0f / rowCount;
-		Vector2 temp = new Vector2(sizeX, sizeY);
+		Vector2 size = new Vector2(sizeX, sizeY);
 		 
 		// split into horizontal and vertical index
 		int uIndex = index % colCount;
@@ -46,6 +46,6 @@ public class AnimateTexture : MonoBehaviour
 		
 		// Reassigned every frame, so changes to rowNumber show on the next Update.
 		renderer.material.SetTextureOffset ("_MainTex", offset);
-		renderer.material.SetTextureScale  ("_MainTex", temp);	
+		renderer.material.SetTextureScale  ("_MainTex", size);	
 	}
 }
